@@ -40,7 +40,7 @@ namespace Text2Label
         {
             Encode_Fmt = System.Text.Encoding.GetEncoding(skinComboBox2.SelectedItem.ToString().Trim());
         }
-        private bool CheckLicenseFile()
+        public bool CheckLicenseFile()
         {
             string licenseFileName = "LicenseCode.ini";
             if (!System.IO.Directory.Exists(myDocumentsPath))
@@ -219,7 +219,8 @@ namespace Text2Label
         {
             foreach (string sPrint in PrinterSettings.InstalledPrinters)
             {
-                skinComboBox1.Items.Add(sPrint);
+                if (skinComboBox1.Items.IndexOf(sPrint) < 0)//插拔USB时不重复添加
+                    skinComboBox1.Items.Add(sPrint);
                 if (sPrint == sDefault)
                     skinComboBox1.SelectedIndex = skinComboBox1.Items.IndexOf(sPrint);
             }
