@@ -80,12 +80,12 @@ namespace Text2Label.Tests
         public void OpeningALabelFileFillsTheStatusBar()
         {
             FormMain form = Ui.ShowFormMain(false);
-            string path = WriteLabelFile("label.tspl", "SIZE 40 mm, 30 mm\r\nCLS\r\nTEXT 10,10,\"3\",0,1,1,\"A\"\r\nPRINT 1\r\n");
+            string path = WriteLabelFile("label.zpl", "^XA\r\n^FO20,20^FDA^FS\r\n^PQ2,0,1,Y\r\n^XZ\r\n^XA\r\n^PQ1,0,1,Y\r\n^XZ\r\n");
 
             OpenLabelFile(form, path);
 
             Assert.Equal(path, form.Controls.Find("skinTextBox_File", true).Single().Text);
-            Assert.Equal(new[] { "TSPL", "1", "40", "30" }, StatusBar(form));
+            Assert.Equal(new[] { "ZPL", "3", "-", "-" }, StatusBar(form));
             form.Close();
         }
 

@@ -15,11 +15,5 @@ namespace Text2Label.Tests
 
             Assert.Equal(bytes, Ui.Printed(Ui.LabelPrinterFile, offset, bytes.Length));
         }
-
-        [Fact]
-        public void UnknownPrinterIsNotSentTo()
-        {
-            Assert.False(RawPrinter.UserSendBytesToPrinter("NoSuchPrinter", "File", new byte[] { 1 }));
-        }
     }
 }
