@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Management;
@@ -86,7 +87,7 @@ namespace Text2Label
                 MessageBox.Show(this.RM.GetString("RS_Remind_1"));
                 return;
             }
-            labelwidth = System.Convert.ToDouble(this.textBox_width.Text);
+            labelwidth = System.Convert.ToDouble(this.textBox_width.Text, CultureInfo.InvariantCulture);
             if (this.radioButton_inch.Checked)
             {
                 labelwidth = labelwidth * 25.4;
@@ -151,8 +152,8 @@ namespace Text2Label
             if (this.CurUnit == this.RM.GetString("RS_Inch"))
             {
                 this.CurUnit = this.label_unit.Text = this.RM.GetString("RS_Mm");
-                times = System.Convert.ToDouble(this.textBox_width.Text) * 25.4;
-                this.textBox_width.Text = times.ToString("F1");
+                times = System.Convert.ToDouble(this.textBox_width.Text, CultureInfo.InvariantCulture) * 25.4;
+                this.textBox_width.Text = times.ToString("F1", CultureInfo.InvariantCulture);
             }
         }
 
@@ -162,8 +163,8 @@ namespace Text2Label
             if (this.CurUnit == this.RM.GetString("RS_Mm"))
             {
                 this.CurUnit = this.label_unit.Text = this.RM.GetString("RS_Inch");
-                times = System.Convert.ToDouble(this.textBox_width.Text) / 25.4;
-                this.textBox_width.Text = times.ToString("F1");
+                times = System.Convert.ToDouble(this.textBox_width.Text, CultureInfo.InvariantCulture) / 25.4;
+                this.textBox_width.Text = times.ToString("F2", CultureInfo.InvariantCulture);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Text2Label
@@ -88,7 +89,7 @@ namespace Text2Label
             var retCPattern = new List<string> { };
             retCPattern.Add("^Q(\\d+)\\s*[,]\\s*(\\d+)\\s*$");//EPL
             retCPattern.Add("^q(\\d+)\\s*$");//EPL
-            retCPattern.Add("^!\\s+\\d+\\s+(?:200|203|300|304)\\s+(?:200|203|300|304)\\s+(\\d+)\\s+\\d+\\s*$"); //CPCL,认为只能为200,203,300,304这4个分辨率
+            retCPattern.Add("^!\\s+\\d+\\s+(200|203|300|304)\\s+(200|203|300|304)\\s+(\\d+)\\s+\\d+\\s*$"); //CPCL,认为只能为200,203,300,304这4个分辨率
             retCPattern.Add("^(?:PAGE-WIDTH|PW)\\s+(\\d+)\\s*$");//CPCL
             retCPattern.Add("^SIZE\\s+(\\d+(?:\\.\\d+)?)\\s*(mm|dot)?\\s*,\\s*(\\d+(?:\\.\\d+)?)\\s*(mm|dot)?\\s*$");//TSPL
             retCPattern.Add("^\\^XA\\s*$");//ZPL
@@ -115,11 +116,11 @@ namespace Text2Label
                         this._CurCommandLanguage = item.Key;
                         if(this._CurCommandLanguage == "ZPL")
                         {
-                            int PrintNum = 0;
+                            int PrintNum = mc.Count; //没有^PQ的标签打印1张
                             mc = Regex.Matches(FileData_Str, LabelPageInfo.GetCommandProgrammingPattern()[6], options);
                             for (int i = 0; i < mc.Count; i++)
                             {
-                                PrintNum += Int32.Parse(mc[i].Groups[1].Value);
+                                PrintNum += Int32.Parse(mc[i].Groups[1].Value) - 1;
                             }
                             this._CurLabelNumber = PrintNum.ToString();
                         }                        
@@ -135,12 +136,12 @@ namespace Text2Label
                         else if (this._CurCommandLanguage == "CPCL")
                         {
                             float times;
-                            times = Int32.Parse(mc[0].Groups[1].Value) / 8.0f;
+                            times = Int32.Parse(mc[0].Groups[3].Value) / (Int32.Parse(mc[0].Groups[2].Value) >= 300 ? 12.0f : 8.0f); //300,304 dpi为12点/mm
                             this._mmLabelHeight = times.ToString("F1");
                             if (Regex.IsMatch(FileData_Str, LabelPageInfo.GetCommandProgrammingPattern()[3], options))
                             {
                                 Regex re = new Regex(LabelPageInfo.GetCommandProgrammingPattern()[3], options);
-                                times = Int32.Parse(re.Match(FileData_Str).Groups[1].Value) / 8.0f;
+                                times = Int32.Parse(re.Match(FileData_Str).Groups[1].Value) / (Int32.Parse(mc[0].Groups[1].Value) >= 300 ? 12.0f : 8.0f);
                                 this._mmLabelWidth = times.ToString("F1");
                             }
                             else
@@ -166,9 +167,9 @@ namespace Text2Label
                             else
                             {
                                 //inch
-                                double btimes = Double.Parse(mc[0].Groups[1].Value) * 25.4;
+                                double btimes = Double.Parse(mc[0].Groups[1].Value, CultureInfo.InvariantCulture) * 25.4;
                                 this._mmLabelWidth = btimes.ToString("F1");
-                                btimes = Double.Parse(mc[0].Groups[3].Value) * 25.4;
+                                btimes = Double.Parse(mc[0].Groups[3].Value, CultureInfo.InvariantCulture) * 25.4;
                                 this._mmLabelHeight = btimes.ToString("F1");
                             }
                         }

@@ -36,6 +36,26 @@ namespace Text2Label.Tests
         }
 
         [Fact]
+        public void WidthIsReadWithItsDotWhereTheCultureUsesADecimalComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                Form_setting form = ShowSetting();
+
+                Assert.Empty(Confirm(form));
+
+                Assert.Equal("^PW320\r\n", File.ReadAllText(Ui.UsbPrinterFile));
+                form.Close();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ResolutionSetsTheDotsPerMm()
         {
             Form_setting form = ShowSetting();
@@ -56,11 +76,13 @@ namespace Text2Label.Tests
             TextBox width = Ui.Find<TextBox>(form, "textBox_width");
 
             Ui.Find<RadioButton>(form, "radioButton_inch").Checked = true;
-            Assert.Equal("1.6", width.Text);
+            Assert.Equal("1.57", width.Text);
             Assert.Equal("inch", Ui.Find<Label>(form, "label_unit").Text);
+            Confirm(form);
+            Assert.Equal("^PW319\r\n", File.ReadAllText(Ui.UsbPrinterFile));
 
             Ui.Find<RadioButton>(form, "radioButton_mm").Checked = true;
-            Assert.Equal("40.6", width.Text);
+            Assert.Equal("39.9", width.Text);
             Assert.Equal("mm", Ui.Find<Label>(form, "label_unit").Text);
             form.Close();
         }
