@@ -157,7 +157,7 @@ namespace Text2Label
             resources.ApplyResources(this.button_scan, "button_scan");
             this.button_scan.Name = "button_scan";
             this.button_scan.UseVisualStyleBackColor = false;
-            this.button_scan.Click += new System.EventHandler(this.button2_Click);
+            this.button_scan.Click += new System.EventHandler(this.button_scan_Click);
             // 
             // skinTextBox_File
             // 
@@ -202,7 +202,7 @@ namespace Text2Label
             resources.ApplyResources(this.button_SendFile, "button_SendFile");
             this.button_SendFile.Name = "button_SendFile";
             this.button_SendFile.UseVisualStyleBackColor = false;
-            this.button_SendFile.Click += new System.EventHandler(this.button3_Click);
+            this.button_SendFile.Click += new System.EventHandler(this.button_SendFile_Click);
             // 
             // panel_encode
             // 

@@ -277,7 +277,7 @@ namespace Text2Label
         #endregion
 
         #region Form UI Forever Current Backgruod 前台
-        private void Form1_Resize(object sender, EventArgs e)
+        private void FormMain_Resize(object sender, EventArgs e)
         {
             skinTextBox_text.Width = ClientSize.Width - TextForm_width_right_Distance - skinTextBox_text.Location.X;
             skinTextBox_text.Height = ClientSize.Height - TextForm_height_Distance - skinTextBox_text.Location.Y;
@@ -296,7 +296,7 @@ namespace Text2Label
             Panal_OP_height_Offset_Distance = panel_printbtn.Top - (skinTextBox_text.Location.Y + skinTextBox_text.Height);
             skinTextBox_File_height_Offset_Distance = skinTextBox_File.Top - (skinTextBox_text.Location.Y + skinTextBox_text.Height);
             skinTextBox_File_width_ratio = skinTextBox_text.Width - skinTextBox_File.Width;
-            this.Resize += new EventHandler(Form1_Resize);//Treg event
+            this.Resize += new EventHandler(FormMain_Resize);//Treg event
             this.MinimumSize = new Size(616, 550);
 
             string name = "";
@@ -479,7 +479,7 @@ namespace Text2Label
             return bytes;
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void button_SendFile_Click(object sender, EventArgs e)
         {
             if (toolStripStatusLabel_width.Text != "-" && toolStripStatusLabel_height.Text != "-")
             {
@@ -546,7 +546,7 @@ namespace Text2Label
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_scan_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.InitialDirectory = "";

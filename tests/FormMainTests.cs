@@ -30,7 +30,7 @@ namespace Text2Label.Tests
             return path;
         }
 
-        // what button2_Click does with the file chosen in its dialog
+        // what button_scan_Click does with the file chosen in its dialog
         private static void OpenLabelFile(FormMain form, string path)
         {
             typeof(FormMain).GetMethod("Refesh_LabelInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { path });
