@@ -137,12 +137,9 @@ namespace Text2Label
                 {
                     using (FileStream fs = File.Open(DatafilePathName, FileMode.Open))
                     {
-                        using (StreamReader sr = new StreamReader(fs))
-                        {
-                            byte[] bytes = new byte[fs.Length];
-                            int length = fs.Read(bytes, 0, bytes.Length);
-                            result = Encode_Fmt.GetString(bytes, 0, length);
-                        }
+                        byte[] bytes = new byte[fs.Length];
+                        int length = fs.Read(bytes, 0, bytes.Length);
+                        result = Encode_Fmt.GetString(bytes, 0, length);
                     }
                 }
                 catch (Exception e)
@@ -190,8 +187,7 @@ namespace Text2Label
 
 
 
-            Dictionary<string, string> config = new Dictionary<string, string>();
-            config = ReadConfig();
+            Dictionary<string, string> config = ReadConfig();
             string Encode = config["Encode"];
 
             if (Encode == "")
@@ -424,7 +420,7 @@ namespace Text2Label
                             if (!text.Contains("�") && //检测乱码替换字符
                                 !text.Contains(@"\uFFFD"))
                             {
-                                detectedEncoding = encoding == System.Text.Encoding.UTF8 ? System.Text.Encoding.UTF8 : encoding;
+                                detectedEncoding = encoding;
                                 break;
                             }
                         }
